@@ -51,7 +51,7 @@ public class Papaya_medium : MonoBehaviour {
 			jawaban_terisi[1] = true;
 			Destroy(e.gameObject);
 		}
-		else if (e.gameObject.name == "A" + Medium.ans [2] + "(Clone)" && jawaban_terisi[2] == false) {
+		else if (e.gameObject.name == "P" + Medium.ans [2] + "(Clone)" && jawaban_terisi[2] == false) {
 			jawaban[2].color = new Color(255, 255, 255);
 			jawaban_terisi[2] = true;
 			Destroy(e.gameObject);
