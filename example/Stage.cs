@@ -38,7 +38,7 @@ public class Stage {
 				prefabs.Add (Letter (c + shape));
 			}
 		}
-		prefabs.Add (Letter (Enumerable.Range ('A', 26).Select (c => ((char)c).ToString ()).First (c => !word.Contains (c))));
+		prefabs.Add (Letter ("ABCDEFGHIJKLMNOPQRSTUVWXYZ".First (c => !word.Contains (c)).ToString ()));
 		letters = spawner.soal = prefabs.ToArray ();
 		spawner.jmlsoal = letters.Length;
 
