@@ -22,13 +22,15 @@ public class Stage {
 		SetupNormal setup = new GameObject ("setup").AddComponent<SetupNormal> ();
 		setup.lvl = medium ? "Stage Select Medium" : "Stage Select Normal";
 		setup.stg = catcher;
+		// The shape sprites that Medium and the medium catchers both show.
+		Sprite[] kotak = Sprites ("kotak", word.Length), segitiga = Sprites ("segitiga", word.Length), bunder = Sprites ("bunder", word.Length);
 		if (medium) {
 			Medium shapes = new GameObject ("medium").AddComponent<Medium> ();
 			shapes.huruf = word.Length;
 			shapes.soal = Renderers ("soal", word.Length);
-			shapes.kotak = Sprites ("kotak", word.Length);
-			shapes.segitiga = Sprites ("segitiga", word.Length);
-			shapes.bunder = Sprites ("bunder", word.Length);
+			shapes.kotak = kotak;
+			shapes.segitiga = segitiga;
+			shapes.bunder = bunder;
 		}
 
 		Soal_Normal spawner = new GameObject ("soal").AddComponent<Soal_Normal> ();
@@ -59,9 +61,9 @@ public class Stage {
 		Set (catching, "jawaban", slots);
 		Set (catching, "health", Renderers ("health", 2));
 		if (medium) {
-			Set (catching, "kotak", Sprites ("kotak", word.Length));
-			Set (catching, "segitiga", Sprites ("segitiga", word.Length));
-			Set (catching, "bunder", Sprites ("bunder", word.Length));
+			Set (catching, "kotak", kotak);
+			Set (catching, "segitiga", segitiga);
+			Set (catching, "bunder", bunder);
 		}
 
 		Button ("left", -3.5f, -4.5f).AddComponent<Touch> ();
