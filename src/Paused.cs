@@ -51,7 +51,7 @@ public class Paused : MonoBehaviour {
 						SetupNormal.paused=false;
 						Time.timeScale=1;
 						// Moves the pause background off screen at x = 10.
-						pausbg.position=new Vector3(10f,0,-3f); //move paused background
+						pausbg.position=new Vector3(10f,0,-3f);
 					}else if(quit){
 						Application.Quit();
 						
